@@ -17,6 +17,16 @@ namespace CardPrinterTest
         const string DLLNAME = @"C:\Windows\System32\sip30capi_cs.dll";
 
         /// <summary>
+        /// Card positions passed to MM.
+        /// </summary>
+        public static class MM_MODE
+        {
+            public const int CARD_INSERT = 1;
+            public const int CARD_GOTO_FLIPOVER = 2;
+            public const int CARD_RELEASE = 3;
+        }
+
+        /// <summary>
         /// SetLastError lets Marshal.GetLastWin32Error read the Win32 error after a call. That
         /// value is separate from the message the library returns through GetLastError below.
         /// </summary>

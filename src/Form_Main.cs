@@ -172,7 +172,7 @@ namespace CardPrinterTest
             if (File.Exists(strFileName))
             {
                 FileVersionInfo info = FileVersionInfo.GetVersionInfo(strFileName);
-                strFileVersion = info.ProductVersion;
+                strFileVersion = info.ProductVersion ?? "";
             }
 
             return strFileVersion;

@@ -657,7 +657,7 @@ namespace CardPrinterTest
             }
             else
             {
-                string strIni = "C:\\Program Files\\Cj System Corp\\cjKiosk System CS\\Image_CS\\Kor\\PHOTOTICKET\\PhotoTicket.ini";
+                string strIni = "C:\\Program Files\\Zenrerix System Corp\\cjKiosk System CS\\Image_CS\\Kor\\PHOTOTICKET\\PhotoTicket.ini";
 
                 if (File.Exists(strIni))
                 {
