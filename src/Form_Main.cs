@@ -428,7 +428,8 @@ namespace CardPrinterTest
         }
 
         /// <summary>
-        /// Copies stop at the first failure and report nothing. Files already copied stay in place,
+        /// Copies stop at the first failure: a copy that throws shows its error, a missing source
+        /// shows nothing. Files already copied stay in place,
         /// and the version lists are refreshed only when every copy succeeds. Writing under
         /// C:\Windows needs administrator rights. A 32-bit process on 64-bit Windows is redirected
         /// from System32 to SysWOW64 both here and in GetFileVersion.
@@ -466,7 +467,7 @@ namespace CardPrinterTest
 
         /// <summary>
         /// Returns 1 on success and 0 otherwise. A missing source counts as failure, and an
-        /// existing target is overwritten.
+        /// existing target is overwritten. A copy that throws shows the exception's message.
         /// </summary>
         public int CopyFile(String strSourceFileName, String strDestFileName)
         {
@@ -480,6 +481,7 @@ namespace CardPrinterTest
             catch (System.Exception e)
             {
                 String strError = e.Message;
+                MessageBox.Show(strError);
                 return (0);
             }
 

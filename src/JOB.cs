@@ -242,7 +242,7 @@ namespace CardPrinterTest
             int nRet = 0;
             StringBuilder stringBuilder = new StringBuilder(256);
             byte byRibbon = 0, byRibbCnt = 0;
-            StringBuilder stringBuilder2 = new StringBuilder();
+            StringBuilder stringBuilder2 = new StringBuilder(256);
             string strError = "";
 
             PrinterStatusClear();
@@ -554,6 +554,7 @@ namespace CardPrinterTest
                 {
                     Trace("   (FAIL) Card Move (Hopper ==> Printer)");
                     myGetLastError();
+                    API_SISS.Close(m_hHandle);
                     return;
                 }
 
@@ -573,6 +574,7 @@ namespace CardPrinterTest
                         // RESET
                         API_SISS.ResetDevice(m_hHandle);
 
+                        API_SISS.Close(m_hHandle);
                         return;
                     }
 
@@ -588,6 +590,7 @@ namespace CardPrinterTest
                         // RESET
                         API_SISS.ResetDevice(m_hHandle);
 
+                        API_SISS.Close(m_hHandle);
                         return;
                     }
 
@@ -599,6 +602,7 @@ namespace CardPrinterTest
                     {
                         Trace("   (FAIL) Card Move (FlipOver ==> Printer)");
                         myGetLastError();
+                        API_SISS.Close(m_hHandle);
                         return;
                     }
                 }
@@ -611,6 +615,7 @@ namespace CardPrinterTest
                 {
                     Trace("   (FAIL) Card Move (Printer ==> Eject)");
                     myGetLastError();
+                    API_SISS.Close(m_hHandle);
                     return;
                 }
 
@@ -1127,8 +1132,9 @@ namespace CardPrinterTest
                 return (int)Return.Fail;
             }
 
-            // File.Move throws an IOException if the target name already exists. So
-            // oblano_siss_colortemp.bmp must not be left in the folder from an earlier run.
+            // File.Move throws an IOException if the target name already exists, so a
+            // oblano_siss_colortemp.bmp left from an earlier pass or run is deleted first.
+            System.IO.File.Delete("C:\\HODOOTEMP\\oblano_siss_colortemp.bmp");
             System.IO.File.Move("C:\\HODOOTEMP\\oblano_siss_color.bmp", "C:\\HODOOTEMP\\oblano_siss_colortemp.bmp");
 
 
@@ -1147,6 +1153,7 @@ namespace CardPrinterTest
                 return (int)Return.Fail;
             }
 
+            System.IO.File.Delete("C:\\HODOOTEMP\\oblano_siss_colortemp.bmp");
             System.IO.File.Move("C:\\HODOOTEMP\\oblano_siss_color.bmp", "C:\\HODOOTEMP\\oblano_siss_colortemp.bmp");
 
             nError = API_SISS.MakeImage2BufferExt(m_hHandle, 0, 0, 672, 1032, "C:\\HODOOTEMP\\oblano_siss_colortemp.bmp", 270, unColor, 0);
@@ -1331,6 +1338,10 @@ namespace CardPrinterTest
             }
 
             e.Graphics.DrawImage(image, m_nX, 0, e.MarginBounds.Width, e.MarginBounds.Height);
+
+            // Each image here is a new object, from the file or from the resources, so it is
+            // disposed once drawn and the chosen file is not left locked.
+            image.Dispose();
         }
 
         private void Proc_Printing_Spool_EndPrint(object sender, PrintEventArgs e)
@@ -1423,18 +1434,22 @@ namespace CardPrinterTest
 
             try
             {
-                PrintServer printServer = new PrintServer();
-
-                PrintQueueCollection pPrintQueues = printServer.GetPrintQueues();
-
-                foreach (PrintQueue pq in pPrintQueues)
+                using (PrintServer printServer = new PrintServer())
+                using (PrintQueueCollection pPrintQueues = printServer.GetPrintQueues())
                 {
-                    // Exact name match here, while the printer lookup uses Contains. If no queue
-                    // has this exact name, the count stays 0 and the queue is reported empty.
-                    if (pq.Name == strPrinterName)
+                    foreach (PrintQueue pq in pPrintQueues)
                     {
-                        nNumberOfJobs = pq.NumberOfJobs;
-                        break;
+                        using (pq)
+                        {
+                            // Exact name match here, while the printer lookup uses Contains. If no
+                            // queue has this exact name, the count stays 0 and the queue is
+                            // reported empty.
+                            if (pq.Name == strPrinterName)
+                            {
+                                nNumberOfJobs = pq.NumberOfJobs;
+                                break;
+                            }
+                        }
                     }
                 }
             }

@@ -62,7 +62,7 @@ namespace CardPrinterTest
         public int JOB_Version(int nJob)
         {
             int ret = 0;
-            StringBuilder strVer = new StringBuilder();
+            StringBuilder strVer = new StringBuilder(256);
             string strError = "";
 
             // Open and the version calls return 1 on success and 0 on failure.

@@ -17,7 +17,6 @@
 #define STATE_FILE "printer_state.txt"
 #define LOG_FILE "printer_log.txt"
 #define COLOR_FILE "C:\\HODOOTEMP\\oblano_siss_color.bmp"
-#define TEMP_FOLDER "C:\\HODOOTEMP\\"
 #define LOW_CARDS 10
 #define NO_RIBBON 4
 #define MAX_PARAMS 64
@@ -260,8 +259,7 @@ int SISS_Image_Buffer_Clear(int handle, int type)
     return ok();
 }
 
-/* Takes the file into the buffer and writes the buffer to the color file. A file inside the
-   temp folder is used up. */
+/* Takes the file into the buffer and writes the buffer to the color file. */
 int SISS_MakeImage2BufferExt(int handle, int x, int y, int width, int height, const char *file,
                              int orientation, unsigned int rop, int type)
 {
@@ -277,8 +275,6 @@ int SISS_MakeImage2BufferExt(int handle, int x, int y, int width, int height, co
     buffer = malloc(len > 0 ? len : 1);
     buffer_len = fread(buffer, 1, len, f);
     fclose(f);
-    if (!strncmp(file, TEMP_FOLDER, strlen(TEMP_FOLDER)))
-        remove(file);
     if ((f = fopen(COLOR_FILE, "wb"))) {
         fwrite(buffer, 1, buffer_len, f);
         fclose(f);
