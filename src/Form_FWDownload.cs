@@ -353,10 +353,9 @@ namespace CardPrinterTest
         public void ResultVersion(int nJob, int nRet, string strMsg)
         {
             // Error
-            if (nRet == 0)
+            if (nRet == (int)Return.Fail)
             {
-                // An nRet of 0 means failure, and strMsg then holds the error text instead of a
-                // version.
+                // On failure strMsg holds the error text instead of a version.
                 MessageBox.Show(strMsg, "펌웨어 업데이트");
             }
             else if (nJob == 1)
@@ -387,8 +386,8 @@ namespace CardPrinterTest
                 return;
             }
 
-            // Only nRet 1 counts as success; any other value is reported as failure.
-            if (nRet == 1)
+            // Only Return.Success counts; any other value is reported as failure.
+            if (nRet == (int)Return.Success)
             {
                 progressBar_Download.Value = 100;
                 MessageBox.Show("업데이트 성공", "펌웨어 업데이트");

@@ -65,13 +65,12 @@ namespace CardPrinterTest
             StringBuilder strVer = new StringBuilder(256);
             string strError = "";
 
-            // Open and the version calls return 1 on success and 0 on failure.
             ret = API_SISS.Open(0, out m_hHandle);
-            if (ret == 0)
+            if (ret == (int)Return.Fail)
             {
                 strError = myGetLastError();
-                ResultVersion(nJob, 0, strError);
-                return 0;
+                ResultVersion(nJob, (int)Return.Fail, strError);
+                return (int)Return.Fail;
             }
 
             if (nJob == 1)
@@ -83,14 +82,14 @@ namespace CardPrinterTest
                 ret = API_SISS.GetBridgeVersion(m_hHandle, strVer);
             }
 
-            if (ret == 1)
+            if (ret == (int)Return.Success)
             {
-                ResultVersion(nJob, 1, strVer.ToString());
+                ResultVersion(nJob, (int)Return.Success, strVer.ToString());
             }
             else
             {
                 strError = myGetLastError();
-                ResultVersion(nJob, 0, strError);
+                ResultVersion(nJob, (int)Return.Fail, strError);
             }
 
             API_SISS.Close(m_hHandle);
@@ -106,49 +105,49 @@ namespace CardPrinterTest
             if (nJob == 3)
             {
                 ret = JOB_Version(1);
-                if (ret == 0)
+                if (ret == (int)Return.Fail)
                 {
-                    ResultUpdateFW(1, 0);
-                    return 0;
+                    ResultUpdateFW(1, (int)Return.Fail);
+                    return (int)Return.Fail;
                 }
 
                 ret = API_SISS.FWDownload(1, strFileName);
-                if (ret == 1)
+                if (ret == (int)Return.Success)
                 {
                     // Waits for the part to restart before reading its version again. This blocks
                     // the thread for 15 s, so run the job off the UI thread.
                     Thread.Sleep(15000);
                     ret = JOB_Version(1);
-                    if (ret == 0)
+                    if (ret == (int)Return.Fail)
                     {
-                        ResultUpdateFW(1, 0);
-                        return 0;
+                        ResultUpdateFW(1, (int)Return.Fail);
+                        return (int)Return.Fail;
                     }
                 }
             }
             else if (nJob == 4)
             {
                 ret = JOB_Version(2);
-                if (ret == 0)
+                if (ret == (int)Return.Fail)
                 {
-                    ResultUpdateFW(2, 0);
-                    return 0;
+                    ResultUpdateFW(2, (int)Return.Fail);
+                    return (int)Return.Fail;
                 }
 
                 ret = API_SISS.FWDownload(2, strFileName);
-                if (ret == 1)
+                if (ret == (int)Return.Success)
                 {
                     Thread.Sleep(15000);
                     ret = JOB_Version(2);
-                    if (ret == 0)
+                    if (ret == (int)Return.Fail)
                     {
-                        ResultUpdateFW(2, 0);
-                        return 0;
+                        ResultUpdateFW(2, (int)Return.Fail);
+                        return (int)Return.Fail;
                     }
                 }
             }
 
-            // Reached with ret 1 after a good recheck, or with FWDownload's failure code, for
+            // Reached with Success after a good recheck, or with FWDownload's failure code, for
             // which no error text is fetched.
             ResultUpdateFW(nJob, ret);
 
